@@ -663,10 +663,8 @@ namespace TimeLapser {
 			
 			// restore the most recent frame directory
 			if(sp.Files.Count>0) {
-				// The directory is taken as everything before the last backslash of the first
-				// stored path. A path with no backslash makes LastIndexOf return -1, and Substring
-				// then throws.
-				selectedDirectory = sp.Files[0].Substring(0, sp.Files[0].LastIndexOf(@"\"));
+				// The directory is taken from the first stored path.
+				selectedDirectory = Path.GetDirectoryName(sp.Files[0]);
 			}
 			
 			foreach(string f in sp.Files) {
@@ -742,7 +740,7 @@ namespace TimeLapser {
 		
 		void LoadFrame(string f) {
 			ListViewItem lvi = new ListViewItem();
-			lvi.Text = f.Substring(f.LastIndexOf(@"\")+1);
+			lvi.Text = Path.GetFileName(f);
 			lvi.SubItems.Add(f);
 			lvFiles.Items.Add(lvi);
 			
@@ -843,7 +841,7 @@ namespace TimeLapser {
 			}
 			
 			ListViewItem lvi = new ListViewItem();
-			lvi.Text = fname.Substring(fname.LastIndexOf(@"\")+1);
+			lvi.Text = Path.GetFileName(fname);
 			lvi.SubItems.Add(fname);
 			int selected = 0;
 			if(lvFiles.SelectedItems.Count>0) {
