@@ -142,9 +142,9 @@ namespace TimeLapser {
 				
 				pw.MaxValue = lvFiles.Items.Count;
 				pw.CurrentValue = 1;
-				// The loop starts at index 1 because frame 0 was only opened as the size reference
-				// and is never passed to AddFrame, so the output holds at most Count-1 frames.
-				for(int i = 1; i<lvFiles.Items.Count; i++){
+				// Frame 0 was opened above only as the size reference, so the loop starts at 0 and
+				// every frame is written with the overlays.
+				for(int i = 0; i<lvFiles.Items.Count; i++){
 					if(pw.Cancel) {
 						break;
 					}
