@@ -62,7 +62,10 @@ namespace TimeLapser {
 		void LoadFiles(string selectedDirectory) {
 			lvFiles.Items.Clear();
 			
-			foreach(string f in Directory.GetFiles(selectedDirectory, "*.jpg")) {
+			string[] files = Directory.GetFiles(selectedDirectory, "*.jpg");
+			// Not every file system lists a folder in name order, and the frames must be.
+			Array.Sort(files);
+			foreach(string f in files) {
 				FileInfo fi = new FileInfo(f);
 				// Zero-length files are skipped, so empty jpg files never appear in the frame
 				// list.
@@ -82,7 +85,15 @@ namespace TimeLapser {
 			if(lvFiles.SelectedItems.Count>0) {
 				// The second subitem holds the full path. The designer sets that column's width to
 				// 0, so only the file name is visible.
-				pbPreview.ImageLocation = lvFiles.SelectedItems[0].SubItems[1].Text;
+				// Mono draws no 24 bpp image, which is what a JPEG loads as, on the double-buffered
+				// preview, and then nothing else either, so the preview shows a 32 bpp copy.
+				Image shown = pbPreview.Image;
+				using(Image frame = Image.FromFile(lvFiles.SelectedItems[0].SubItems[1].Text)) {
+					pbPreview.Image = new Bitmap(frame);
+				}
+				if(shown!=null) {
+					shown.Dispose();
+				}
 				// scrubBar.Value follows the list selection. Maximum is always Count or more, so
 				// any valid index fits.
 				scrubBar.Value = lvFiles.SelectedItems[0].Index;
@@ -397,7 +408,10 @@ namespace TimeLapser {
 			if(!File.Exists(filename)) {
 				oi = Resources.missingimage;
 			}else{
-				oi = Image.FromFile(filename);
+				// a 32 bpp copy, which Mono can draw on the preview (see lvFiles_SelectedIndexChanged)
+				using(Image img = Image.FromFile(filename)) {
+					oi = new Bitmap(img);
+				}
 			}
 			
 			// Tag holds the requested path even when the placeholder image is used, so saving the
@@ -901,7 +915,7 @@ namespace TimeLapser {
 			
 			lvFiles.Items.Clear();
 			pbPreview.Controls.Clear();
-			pbPreview.ImageLocation = "";
+			pbPreview.Image = null;
 			// With the image cleared, the AutoSize picture box is given its parent's size so the
 			// empty preview still fills the panel.
 			pbPreview.Size = pbPreview.Parent.Size;
