@@ -38,6 +38,19 @@ namespace TimeLapser {
 			base.OnMouseMove(e);
 		}
 		
+		// A click focuses the overlay, and the arrow keys must then reach TimeLapserWindow_KeyDown,
+		// which nudges it, instead of moving the focus on.
+		protected override bool IsInputKey(Keys keyData) {
+			switch(keyData) {
+			case Keys.Left:
+			case Keys.Right:
+			case Keys.Up:
+			case Keys.Down:
+				return true;
+			}
+			return base.IsInputKey(keyData);
+		}
+		
 		protected override void OnLocationChanged(EventArgs e) {
 			if(Parent!=null) {
 				Parent.Invalidate();
