@@ -192,7 +192,7 @@ namespace TimeLapser {
 				}
 				
 				if(pw.LaunchVideo && !pw.Cancel) {
-					Process.Start(sfd.FileName);
+					OpenFile(sfd.FileName);
 				}
 				
 				pw.Close();
@@ -560,6 +560,7 @@ namespace TimeLapser {
 		
 		void deleteSelectedToolStripMenuItem_Click(object sender, EventArgs e) {
 			pbPreview.Controls.Remove(selected_item);
+			pbPreview.Invalidate(); // Mono repaints only part of the place it stood
 			
 			SetNotSaved();
 		}
@@ -1029,7 +1030,17 @@ namespace TimeLapser {
 		void readmeToolStripMenuItem_Click(object sender, EventArgs e) {
 			string filename = Path.Combine(Application.StartupPath, "Readme.txt");
 			
-			Process.Start(filename);
+			OpenFile(filename);
+		}
+		
+		// Process.Start under Mono runs programs but opens no document, so there the file is
+		// handed to the desktop's opener.
+		static void OpenFile(string filename) {
+			if(Environment.OSVersion.Platform==PlatformID.Unix) {
+				Process.Start("xdg-open", "\""+filename+"\"");
+			}else{
+				Process.Start(filename);
+			}
 		}
 		
 		void guidesToolStripMenuItem_Click(object sender, EventArgs e) {
