@@ -126,12 +126,16 @@ namespace TimeLapser.Tests {
 		
 		[Fact]
 		public void LoadFiles_ListsNonEmptyJpegsInNameOrderAndShowsTheFirst() {
+			foreach(string name in new[] { "f9", "f5", "f7", "f3", "f8", "f4", "f6" }) {
+				Frame(name+".jpg", 64, 48, Color.Gray);
+			}
 			LoadFrames();
 			
-			Assert.Equal(new[] { "f0.jpg", "f1.jpg", "f2.jpg" }, Files.Items.Cast<ListViewItem>().Select(i => i.Text));
+			Assert.Equal(Enumerable.Range(0, 10).Select(i => "f"+i+".jpg"), Files.Items.Cast<ListViewItem>().Select(i => i.Text));
 			Assert.Equal(Path.Combine(dir, "f0.jpg"), Files.Items[0].SubItems[1].Text);
 			Assert.Equal(0, SelectedIndex);
 			Assert.Equal(new Size(64, 48), Preview.Image.Size);
+			Assert.Equal(PixelFormat.Format32bppArgb, Preview.Image.PixelFormat); // Mono draws no 24 bpp image there
 			Assert.Equal("Output Video Length: 0:00", Get<Label>("lblVideoLength").Text);
 		}
 		
@@ -292,6 +296,7 @@ namespace TimeLapser.Tests {
 			Assert.True(label.Selected);
 			Assert.True(Get<ToolStripMenuItem>("alignToolStripMenuItem").Enabled);
 			Call("SetSaved");
+			Assert.True((bool)Invoke(label, "IsInputKey", Keys.Right)); // the focused overlay lets the form see arrows
 			Call("TimeLapserWindow_KeyDown", null, new KeyEventArgs(Keys.Right));
 			Call("TimeLapserWindow_KeyDown", null, new KeyEventArgs(Keys.Down));
 			Assert.Equal(new Point(1, 1), label.Location);
