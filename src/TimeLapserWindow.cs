@@ -927,6 +927,7 @@ namespace TimeLapser {
 			scrubBar.Maximum = 1;
 			
 			panPlaybackControls.Enabled = lvFiles.Items.Count>0;
+			CheckListCount(); // no frames left to export or to put overlays on
 			
 			loadedProject = "";
 			

@@ -383,6 +383,7 @@ namespace TimeLapser.Tests {
 			Assert.Empty(Files.Items);
 			Assert.Empty(Preview.Controls);
 			Assert.Null(Preview.Image);
+			Assert.False(Get<ToolStripMenuItem>("exportVideoToolStripMenuItem").Enabled);
 			
 			TimeLapserWindow x = Open();
 			Invoke(x, "LoadProject", path);
