@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 namespace TimeLapser {
 	public partial class LabelEditor {
-		private IContainer components = null;
 		private TextBox tbText;
 		private Button bFont;
 		private Button bColor;
@@ -12,13 +11,6 @@ namespace TimeLapser {
 		private NumericUpDown nudOpacity;
 		private Button bOK;
 		private Button bCancel;
-		
-		protected override void Dispose(bool disposing) {
-			if(disposing && components!=null) {
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 		
 		private void InitializeComponent() {
 			this.tbText = new TextBox();

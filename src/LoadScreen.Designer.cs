@@ -1,20 +1,11 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace TimeLapser {
 	public partial class LoadScreen {
-		private IContainer components = null;
 		private Label lblTitle;
 		private Label lblMessage;
 		private Button bClose;
-		
-		protected override void Dispose(bool disposing) {
-			if(disposing && components!=null) {
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 		
 		private void InitializeComponent() {
 			this.lblTitle = new Label();
@@ -39,7 +30,6 @@ namespace TimeLapser {
 			this.bClose.Text = "Close";
 			this.bClose.UseVisualStyleBackColor = true;
 			this.bClose.Visible = false;
-			this.bClose.Click += new System.EventHandler(this.bClose_Click);
 			this.AutoScaleMode = AutoScaleMode.None;
 			this.CancelButton = this.bClose;
 			this.ClientSize = new Size(400, 230);

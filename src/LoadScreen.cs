@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -21,10 +20,6 @@ namespace TimeLapser {
 		public bool ShowClose {
 			get { return bClose.Visible; }
 			set { bClose.Visible = value; }
-		}
-		
-		void bClose_Click(object sender, EventArgs e) {
-			Close();
 		}
 	}
 }

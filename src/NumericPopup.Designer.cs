@@ -4,18 +4,10 @@ using System.Windows.Forms;
 
 namespace TimeLapser {
 	public partial class NumericPopup {
-		private IContainer components = null;
 		private Label lblMessage;
 		private NumericUpDown nudValue;
 		private Button bOK;
 		private Button bCancel;
-		
-		protected override void Dispose(bool disposing) {
-			if(disposing && components!=null) {
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 		
 		private void InitializeComponent() {
 			this.lblMessage = new Label();

@@ -1,20 +1,11 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace TimeLapser {
 	public partial class RemovedReport {
-		private IContainer components = null;
 		private Label lblMessage;
 		private TextBox tbList;
 		private Button bClose;
-		
-		protected override void Dispose(bool disposing) {
-			if(disposing && components!=null) {
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 		
 		private void InitializeComponent() {
 			this.lblMessage = new Label();
