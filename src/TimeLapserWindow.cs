@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -784,7 +785,8 @@ namespace TimeLapser {
 			string filename = "";
 			
 			int cnt = 0;
-			foreach(ListViewItem lvi in lvFiles.Items) {
+			// A copy is walked, since Mono's enumerator skips the item after a removed one.
+			foreach(ListViewItem lvi in lvFiles.Items.Cast<ListViewItem>().ToList()) {
 				cnt++;
 				filename = lvi.SubItems[1].Text;
 				
@@ -915,6 +917,8 @@ namespace TimeLapser {
 			}
 			
 			lvFiles.Items.Clear();
+			// Mono raises no SelectedIndexChanged on Clear, so the frame commands and length are reset here.
+			lvFiles_SelectedIndexChanged(lvFiles, EventArgs.Empty);
 			pbPreview.Controls.Clear();
 			pbPreview.Image = null;
 			// With the image cleared, the AutoSize picture box is given its parent's size so the

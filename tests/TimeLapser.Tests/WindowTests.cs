@@ -227,8 +227,8 @@ namespace TimeLapser.Tests {
 		
 		[Fact]
 		public void VerifyFrames_RemovesMissingAndWrongSizedFramesAndReportsThem() {
+			Frame("f0small.jpg", 32, 32, Color.White); // wrong size, directly followed by a missing frame
 			LoadFrames();
-			Call("LoadFrame", Frame("small.jpg", 32, 32, Color.White));
 			File.Delete(Path.Combine(dir, "f1.jpg"));
 			List<string> report = null;
 			
@@ -240,9 +240,21 @@ namespace TimeLapser.Tests {
 			
 			Assert.Equal(new[] { "f0.jpg", "f2.jpg" }, Files.Items.Cast<ListViewItem>().Select(i => i.Text));
 			Assert.Equal(new[] {
-				Path.Combine(dir, "f1.jpg")+" (file doesn't exist)",
-				Path.Combine(dir, "small.jpg")+" (frame was wrong size 32x32)" }, report);
+				Path.Combine(dir, "f0small.jpg")+" (frame was wrong size 32x32)",
+				Path.Combine(dir, "f1.jpg")+" (file doesn't exist)" }, report);
 			Assert.True(w.Enabled);
+		}
+		
+		[Fact]
+		public void NewProject_DisablesExportFrameAndResetsTheLength() {
+			LoadFrames();
+			Get<NumericUpDown>("nudFramerate").Value = 1;
+			Call("SetSaved");
+			
+			Call("newProject");
+			
+			Assert.False(Get<ToolStripMenuItem>("exportFrameToolStripMenuItem").Enabled);
+			Assert.Equal("Output Video Length: 0:00", Get<Label>("lblVideoLength").Text);
 		}
 		
 		[Fact]
