@@ -561,7 +561,7 @@ namespace TimeLapser {
 		
 		void deleteSelectedToolStripMenuItem_Click(object sender, EventArgs e) {
 			pbPreview.Controls.Remove(selected_item);
-			pbPreview.Invalidate(); // Mono repaints only part of the place it stood
+			DeselectAll(); // nothing stays selected, and the whole preview repaints: Mono repaints only part of the place it stood
 			
 			SetNotSaved();
 		}
@@ -836,6 +836,7 @@ namespace TimeLapser {
 			
 			
 			Enabled = true;
+			CheckListCount(); // every frame may have been removed
 			ReportData.Clear();
 			ReportData = null;
 			pw.Close();
@@ -920,6 +921,7 @@ namespace TimeLapser {
 			// Mono raises no SelectedIndexChanged on Clear, so the frame commands and length are reset here.
 			lvFiles_SelectedIndexChanged(lvFiles, EventArgs.Empty);
 			pbPreview.Controls.Clear();
+			DeselectAll(); // no removed overlay stays selected for Delete, Duplicate or the arrow keys
 			pbPreview.Image = null;
 			// With the image cleared, the AutoSize picture box is given its parent's size so the
 			// empty preview still fills the panel.

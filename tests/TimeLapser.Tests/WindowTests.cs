@@ -229,6 +229,7 @@ namespace TimeLapser.Tests {
 		public void VerifyFrames_RemovesMissingAndWrongSizedFramesAndReportsThem() {
 			Frame("f0small.jpg", 32, 32, Color.White); // wrong size, directly followed by a missing frame
 			LoadFrames();
+			Call("CheckListCount"); // as Select Image Directory does
 			File.Delete(Path.Combine(dir, "f1.jpg"));
 			List<string> report = null;
 			
@@ -243,18 +244,30 @@ namespace TimeLapser.Tests {
 				Path.Combine(dir, "f0small.jpg")+" (frame was wrong size 32x32)",
 				Path.Combine(dir, "f1.jpg")+" (file doesn't exist)" }, report);
 			Assert.True(w.Enabled);
+			
+			File.Delete(Path.Combine(dir, "f0.jpg"));
+			File.Delete(Path.Combine(dir, "f2.jpg"));
+			Answer<RemovedReport>(r => r.Close());
+			Call("VerifyFrames");
+			Assert.Empty(Files.Items);
+			Assert.False(Get<ToolStripMenuItem>("exportVideoToolStripMenuItem").Enabled); // no frame 0 left to export
 		}
 		
 		[Fact]
 		public void NewProject_DisablesExportFrameAndResetsTheLength() {
 			LoadFrames();
 			Get<NumericUpDown>("nudFramerate").Value = 1;
+			Call("textToolStripMenuItem_Click", null, EventArgs.Empty);
+			Invoke(Preview.Controls[0], "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
 			Call("SetSaved");
 			
 			Call("newProject");
 			
 			Assert.False(Get<ToolStripMenuItem>("exportFrameToolStripMenuItem").Enabled);
 			Assert.Equal("Output Video Length: 0:00", Get<Label>("lblVideoLength").Text);
+			Assert.False(Get<ToolStripMenuItem>("duplicateSelectedToolStripMenuItem").Enabled);
+			Click("toolStripMenuItem4"); // the old project's label is not brought back
+			Assert.Empty(Preview.Controls);
 		}
 		
 		[Fact]
@@ -321,6 +334,12 @@ namespace TimeLapser.Tests {
 			Assert.Equal(2, Preview.Controls.Count);
 			Click("toolStripMenuItem3"); // Delete Selected in the overlay's right-click menu
 			Assert.Same(label, Preview.Controls.Cast<Control>().Single());
+			
+			Invoke(label, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+			Click("deleteSelectedToolStripMenuItem");
+			Click("toolStripMenuItem4"); // Duplicate Selected in the right-click menu: the deleted one stays gone
+			Assert.Empty(Preview.Controls);
+			Assert.False(Get<ToolStripMenuItem>("duplicateSelectedToolStripMenuItem").Enabled);
 		}
 		
 		[Fact]
