@@ -172,10 +172,11 @@ namespace TimeLapser {
 					if(bmp.Size==test.Size) {
 						Graphics g = Graphics.FromImage(bmp);
 						DrawOverlay(g);
+						g.Dispose();
 						aviStream.AddFrame(bmp);
-						bmp.Dispose();
 						pw.CurrentValue = i+1;
 					}
+					bmp.Dispose();
 					
 					// Messages are pumped every fifth frame so the progress window repaints and
 					// Cancel can be read while this loop is running.
@@ -184,6 +185,7 @@ namespace TimeLapser {
 					}
 				}
 				aviManager.Close();
+				test.Dispose();
 				
 				// user clicked cancel
 				if(pw.Cancel) {
@@ -232,7 +234,9 @@ namespace TimeLapser {
 				Bitmap bmp = (Bitmap)Bitmap.FromFile(lvFiles.SelectedItems[0].SubItems[1].Text);
 				Graphics g = Graphics.FromImage(bmp);
 				DrawOverlay(g);
+				g.Dispose();
 				bmp.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+				bmp.Dispose();
 			}
 		}
 		
@@ -659,9 +663,9 @@ namespace TimeLapser {
 			sp.Margin = margin;
 			
 			XmlSerializer xs = new XmlSerializer(typeof(SavedProject));
-			StreamWriter sw = new StreamWriter(filename);
-			xs.Serialize(sw, sp);
-			sw.Close();
+			using(StreamWriter sw = new StreamWriter(filename)) {
+				xs.Serialize(sw, sp);
+			}
 			
 			loadedProject = filename;
 			lLoadedProject.Text = loadedProject;
@@ -670,10 +674,10 @@ namespace TimeLapser {
 		
 		void LoadProject(string filename) {
 			XmlSerializer xs = new XmlSerializer(typeof(SavedProject));
-			StreamReader sr = new StreamReader(filename);
-			
 			SavedProject sp = new SavedProject();
-			sp = (SavedProject)xs.Deserialize(sr);
+			using(StreamReader sr = new StreamReader(filename)) {
+				sp = (SavedProject)xs.Deserialize(sr);
+			}
 			
 			lvFiles.Items.Clear();
 			
@@ -742,9 +746,6 @@ namespace TimeLapser {
 			loadedProject = filename;
 			pbPreview.Invalidate();
 			DeselectAll();
-			
-			sr.Close();
-			sr.Dispose();
 			
 			CalculateVideoTime();
 			
@@ -856,6 +857,8 @@ namespace TimeLapser {
 					img2.Dispose();
 					return;
 				}
+				img1.Dispose();
+				img2.Dispose();
 			}
 			
 			ListViewItem lvi = new ListViewItem();
