@@ -6,7 +6,7 @@ namespace TimeLapser
 {
     public partial class ProgressWindow
     {
-        private IContainer components = (IContainer) null;
+        private IContainer components = null;
         private int currentvalue;
         private int maxvalue;
         private ProgressBar progressBar1;
@@ -90,16 +90,16 @@ namespace TimeLapser
             this.lblFrames.TextAlign = ContentAlignment.MiddleLeft;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.CancelButton = (IButtonControl)this.bCancel;
+            this.CancelButton = this.bCancel;
             this.ClientSize = new Size(386, 142);
             this.ControlBox = false;
-            this.Controls.Add((Control)this.lblFrames);
-            this.Controls.Add((Control)this.cbShowVideo);
-            this.Controls.Add((Control)this.cbShowOutput);
-            this.Controls.Add((Control)this.bCancel);
-            this.Controls.Add((Control)this.lblPercent);
-            this.Controls.Add((Control)this.label1);
-            this.Controls.Add((Control)this.progressBar1);
+            this.Controls.Add(this.lblFrames);
+            this.Controls.Add(this.cbShowVideo);
+            this.Controls.Add(this.cbShowOutput);
+            this.Controls.Add(this.bCancel);
+            this.Controls.Add(this.lblPercent);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.progressBar1);
             this.DoubleBuffered = true;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Name = "ProgressWindow";

@@ -39,7 +39,7 @@ namespace TimeLapser {
 		{
 			// The count is divided before truncating to whole seconds. For example, 95 frames at
 			// 30 fps gives 3.17 seconds, shown as "0:03".
-			int total_seconds = (int)((decimal)lvFiles.Items.Count/nudFramerate.Value);
+			int total_seconds = (int)(lvFiles.Items.Count/nudFramerate.Value);
 			int minutes = total_seconds / 60;
 			int seconds = total_seconds % 60;
 			
