@@ -443,7 +443,7 @@ namespace TimeLapser {
 			
 			// Tag must be set before this point. Both AddImage(string, Point) and image
 			// duplication pass an image whose Tag is already set.
-			string t = "Path: "+bmp.Tag.ToString();;
+			string t = "Path: "+bmp.Tag.ToString();
 			if(!File.Exists(bmp.Tag.ToString())) {
 				t += " (!)";
 			}
@@ -580,9 +580,7 @@ namespace TimeLapser {
 			}
 			
 			if(selected_item is DraggableLabel) {
-				DraggableLabel lbl = selected_item as DraggableLabel;
-				
-				AddLabel(lbl);
+				AddLabel(selected_item as DraggableLabel);
 			}
 			
 			SetNotSaved();
@@ -674,7 +672,7 @@ namespace TimeLapser {
 		
 		void LoadProject(string filename) {
 			XmlSerializer xs = new XmlSerializer(typeof(SavedProject));
-			SavedProject sp = new SavedProject();
+			SavedProject sp;
 			using(StreamReader sr = new StreamReader(filename)) {
 				sp = (SavedProject)xs.Deserialize(sr);
 			}
@@ -962,8 +960,7 @@ namespace TimeLapser {
 			choose.Filter = "JPEG Images (*.jpg)|*.jpg";
 			
 			if(choose.ShowDialog(this)==DialogResult.OK) {
-				string fname = choose.FileName;
-				InsertFrame(fname);
+				InsertFrame(choose.FileName);
 			}
 			
 			CheckListCount();
