@@ -38,10 +38,10 @@ namespace TimeLapser
                 // MaxValue must be positive, and CurrentValue must stay within 0..MaxValue.
                 // Otherwise the percent falls outside the bar's default 0..100 and setting Value
                 // throws. The cast truncates, so 37 of 150 shows 24%.
-                int num = (int)((double)this.currentvalue / this.maxvalue * 100.0);
-                this.progressBar1.Value = num;
+                int percent = (int)((double)this.currentvalue / this.maxvalue * 100.0);
+                this.progressBar1.Value = percent;
                 this.lblFrames.Text = this.currentvalue + "/" + this.maxvalue;
-                this.lblPercent.Text = num + "%";
+                this.lblPercent.Text = percent + "%";
             }
         }
 

@@ -58,8 +58,8 @@ namespace TimeLapser
 			this.bFrameBack = new System.Windows.Forms.Button();
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
 			this.overlayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
+			this.imageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.textToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem12 = new System.Windows.Forms.ToolStripSeparator();
 			this.alignToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.topToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -96,8 +96,8 @@ namespace TimeLapser
 			this.bDropFrame = new System.Windows.Forms.Button();
 			this.bFrameNext = new System.Windows.Forms.Button();
 			this.itemRCMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+			this.deleteSelectedToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.duplicateSelectedToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.tt = new System.Windows.Forms.ToolTip(this.components);
 			this.lLoadedProject = new System.Windows.Forms.Label();
 			this.frameRCMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -431,8 +431,8 @@ namespace TimeLapser
 			// overlayToolStripMenuItem
 			// 
 			this.overlayToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.toolStripMenuItem10,
-			this.toolStripMenuItem11,
+			this.imageToolStripMenuItem,
+			this.textToolStripMenuItem,
 			this.toolStripMenuItem12,
 			this.alignToolStripMenuItem});
 			this.overlayToolStripMenuItem.Enabled = false;
@@ -440,21 +440,21 @@ namespace TimeLapser
 			this.overlayToolStripMenuItem.Size = new System.Drawing.Size(59, 19);
 			this.overlayToolStripMenuItem.Text = "&Overlay";
 			// 
-			// toolStripMenuItem10
+			// imageToolStripMenuItem
 			// 
-			this.toolStripMenuItem10.Image = global::TimeLapser.Properties.Resources.jpeg;
-			this.toolStripMenuItem10.Name = "toolStripMenuItem10";
-			this.toolStripMenuItem10.Size = new System.Drawing.Size(152, 22);
-			this.toolStripMenuItem10.Text = "Add &Image...";
-			this.toolStripMenuItem10.Click += new System.EventHandler(this.imageToolStripMenuItem_Click);
+			this.imageToolStripMenuItem.Image = global::TimeLapser.Properties.Resources.jpeg;
+			this.imageToolStripMenuItem.Name = "imageToolStripMenuItem";
+			this.imageToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+			this.imageToolStripMenuItem.Text = "Add &Image...";
+			this.imageToolStripMenuItem.Click += new System.EventHandler(this.imageToolStripMenuItem_Click);
 			// 
-			// toolStripMenuItem11
+			// textToolStripMenuItem
 			// 
-			this.toolStripMenuItem11.Image = global::TimeLapser.Properties.Resources.text;
-			this.toolStripMenuItem11.Name = "toolStripMenuItem11";
-			this.toolStripMenuItem11.Size = new System.Drawing.Size(152, 22);
-			this.toolStripMenuItem11.Text = "Add &Text...";
-			this.toolStripMenuItem11.Click += new System.EventHandler(this.textToolStripMenuItem_Click);
+			this.textToolStripMenuItem.Image = global::TimeLapser.Properties.Resources.text;
+			this.textToolStripMenuItem.Name = "textToolStripMenuItem";
+			this.textToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+			this.textToolStripMenuItem.Text = "Add &Text...";
+			this.textToolStripMenuItem.Click += new System.EventHandler(this.textToolStripMenuItem_Click);
 			// 
 			// toolStripMenuItem12
 			// 
@@ -610,7 +610,7 @@ namespace TimeLapser
 			this.marginToolStripMenuItem.Name = "marginToolStripMenuItem";
 			this.marginToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
 			this.marginToolStripMenuItem.Text = "&Margin (5px)...";
-			this.marginToolStripMenuItem.Click += new System.EventHandler(this.margin5pxToolStripMenuItem_Click);
+			this.marginToolStripMenuItem.Click += new System.EventHandler(this.marginToolStripMenuItem_Click);
 			// 
 			// helpToolStripMenuItem
 			// 
@@ -804,26 +804,26 @@ namespace TimeLapser
 			// itemRCMenu
 			// 
 			this.itemRCMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.toolStripMenuItem3,
-			this.toolStripMenuItem4});
+			this.deleteSelectedToolStripMenuItem1,
+			this.duplicateSelectedToolStripMenuItem1});
 			this.itemRCMenu.Name = "itemRCMenu";
 			this.itemRCMenu.Size = new System.Drawing.Size(172, 48);
 			// 
-			// toolStripMenuItem3
+			// deleteSelectedToolStripMenuItem1
 			// 
-			this.toolStripMenuItem3.Image = global::TimeLapser.Properties.Resources.delete;
-			this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-			this.toolStripMenuItem3.Size = new System.Drawing.Size(171, 22);
-			this.toolStripMenuItem3.Text = "&Delete Selected";
-			this.toolStripMenuItem3.Click += new System.EventHandler(this.deleteSelectedToolStripMenuItem_Click);
+			this.deleteSelectedToolStripMenuItem1.Image = global::TimeLapser.Properties.Resources.delete;
+			this.deleteSelectedToolStripMenuItem1.Name = "deleteSelectedToolStripMenuItem1";
+			this.deleteSelectedToolStripMenuItem1.Size = new System.Drawing.Size(171, 22);
+			this.deleteSelectedToolStripMenuItem1.Text = "&Delete Selected";
+			this.deleteSelectedToolStripMenuItem1.Click += new System.EventHandler(this.deleteSelectedToolStripMenuItem_Click);
 			// 
-			// toolStripMenuItem4
+			// duplicateSelectedToolStripMenuItem1
 			// 
-			this.toolStripMenuItem4.Image = global::TimeLapser.Properties.Resources.duplicate;
-			this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-			this.toolStripMenuItem4.Size = new System.Drawing.Size(171, 22);
-			this.toolStripMenuItem4.Text = "Du&plicate Selected";
-			this.toolStripMenuItem4.Click += new System.EventHandler(this.duplicateSelectedToolStripMenuItem_Click);
+			this.duplicateSelectedToolStripMenuItem1.Image = global::TimeLapser.Properties.Resources.duplicate;
+			this.duplicateSelectedToolStripMenuItem1.Name = "duplicateSelectedToolStripMenuItem1";
+			this.duplicateSelectedToolStripMenuItem1.Size = new System.Drawing.Size(171, 22);
+			this.duplicateSelectedToolStripMenuItem1.Text = "Du&plicate Selected";
+			this.duplicateSelectedToolStripMenuItem1.Click += new System.EventHandler(this.duplicateSelectedToolStripMenuItem_Click);
 			// 
 			// lLoadedProject
 			// 
@@ -929,7 +929,7 @@ namespace TimeLapser
 		private PictureBox pbPreview;
 		private CheckBox cbAnnoying;
 		private ToolStripMenuItem exportVideoToolStripMenuItem;
-		private ToolStripMenuItem toolStripMenuItem4;
+		private ToolStripMenuItem duplicateSelectedToolStripMenuItem1;
 		private ToolStripMenuItem saveProjectToolStripMenuItem;
 		private ToolStripMenuItem fileToolStripMenuItem;
 		private ToolStripMenuItem quitToolStripMenuItem;
@@ -943,7 +943,7 @@ namespace TimeLapser
 		private SplitContainer splitContainer2;
 		private Panel panPlaybackControls;
 		private Button bFrameNext;
-		private ToolStripMenuItem toolStripMenuItem3;
+		private ToolStripMenuItem deleteSelectedToolStripMenuItem1;
 		private ContextMenuStrip itemRCMenu;
 		private ToolStripMenuItem openProjectToolStripMenuItem;
 		private Label lblVideoLength;
@@ -985,8 +985,8 @@ namespace TimeLapser
 		private int gridsize = 32;
 		private ToolStripMenuItem gridColorToolStripMenuItem;
 		private ToolStripMenuItem overlayToolStripMenuItem;
-		private ToolStripMenuItem toolStripMenuItem10;
-		private ToolStripMenuItem toolStripMenuItem11;
+		private ToolStripMenuItem imageToolStripMenuItem;
+		private ToolStripMenuItem textToolStripMenuItem;
 		private ToolStripSeparator toolStripMenuItem12;
 		private ToolStripMenuItem alignToolStripMenuItem;
 		

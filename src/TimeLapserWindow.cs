@@ -1106,7 +1106,7 @@ namespace TimeLapser {
 			
 			SetNotSaved();
 		}
-		void margin5pxToolStripMenuItem_Click(object sender, EventArgs e) {
+		void marginToolStripMenuItem_Click(object sender, EventArgs e) {
 			NumericPopup np = new NumericPopup();
 			np.Value = margin;
 			np.Text = "Set the overlay margin";

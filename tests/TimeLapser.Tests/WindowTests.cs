@@ -266,7 +266,7 @@ namespace TimeLapser.Tests {
 			Assert.False(Get<ToolStripMenuItem>("exportFrameToolStripMenuItem").Enabled);
 			Assert.Equal("Output Video Length: 0:00", Get<Label>("lblVideoLength").Text);
 			Assert.False(Get<ToolStripMenuItem>("duplicateSelectedToolStripMenuItem").Enabled);
-			Click("toolStripMenuItem4"); // the old project's label is not brought back
+			Click("duplicateSelectedToolStripMenuItem1"); // the old project's label is not brought back
 			Assert.Empty(Preview.Controls);
 		}
 		
@@ -332,12 +332,12 @@ namespace TimeLapser.Tests {
 			
 			Click("duplicateSelectedToolStripMenuItem");
 			Assert.Equal(2, Preview.Controls.Count);
-			Click("toolStripMenuItem3"); // Delete Selected in the overlay's right-click menu
+			Click("deleteSelectedToolStripMenuItem1"); // Delete Selected in the overlay's right-click menu
 			Assert.Same(label, Preview.Controls.Cast<Control>().Single());
 			
 			Invoke(label, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
 			Click("deleteSelectedToolStripMenuItem");
-			Click("toolStripMenuItem4"); // Duplicate Selected in the right-click menu: the deleted one stays gone
+			Click("duplicateSelectedToolStripMenuItem1"); // Duplicate Selected in the right-click menu: the deleted one stays gone
 			Assert.Empty(Preview.Controls);
 			Assert.False(Get<ToolStripMenuItem>("duplicateSelectedToolStripMenuItem").Enabled);
 		}
